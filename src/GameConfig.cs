@@ -1,5 +1,4 @@
 using JALLEVIO.AdConfig;
-using JALLEVIO.Configs;
 using Newtonsoft.Json;
 
 /// <summary>
