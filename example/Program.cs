@@ -53,7 +53,7 @@ while (!Player.quit && (line = Console.ReadLine()) != null)
 		case "crossclick": crossAd.OnButtonClick(); break;
 		case "loading" when arg == "show": (loading = LoadingSystem.Instance).ShowLoading(); break;
 		case "loading" when arg == "hide": (loading = LoadingSystem.Instance).HideLoading(); break;
-		default: Console.WriteLine("commands: size W H, click X Y, type TEXT, wait SECONDS, screen, float POS, crossad T|D|URL, crossclick, loading show|hide"); break;
+		default: Console.WriteLine("unknown command: " + words[0]); break;
 	}
 	for (int i = 0; i < frames; i++) Player.Frame(frameTime);
 	if (frames > 0) continue;

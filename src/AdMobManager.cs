@@ -46,4 +46,10 @@ public class AdMobManager : MonoBehaviour
 	{
 		if (interstitial != null && interstitial.IsLoaded()) interstitial.Show();
 	}
+
+	void OnDestroy()
+	{
+		if (bannerView != null) bannerView.Destroy();
+		if (interstitial != null) interstitial.Destroy();
+	}
 }

@@ -45,6 +45,11 @@ public class GooglePlusTest : MonoBehaviour {
 		interstitial.AdOpened += HandleInterAdAdOpened2;
 		print ("----------end Start-----.");
 	}
+
+	void OnDestroy(){
+		bannerView?.Destroy();
+		interstitial?.Destroy();
+	}
 	
 	
 	public static void HandleInterAdLoaded(object sender, System.EventArgs args)

@@ -88,6 +88,7 @@ namespace GoogleMobileAds.Api
 		public InterstitialAd(string adUnitId) : base(adUnitId) { }
 
 		public bool IsLoaded() => loaded;
+		public void Destroy() => loaded = false;
 
 		public void Show()
 		{

@@ -62,6 +62,8 @@ public class Tests
 		Click("Show Interstitial");
 		Click("Show Interstitial");
 		Assert.Equal(new[] { "banner 320x50 Bottom hidden", "banner 320x50 Bottom shown", "interstitial shown" }, Lines());
+		Player.Reset();
+		Assert.Equal("banner 320x50 Bottom destroyed", Lines()[^1]);
 	}
 
 	[Fact]
@@ -81,6 +83,8 @@ public class Tests
 		Assert.Equal(new Rect(5, 95, 320, 80), Control("OPEN"));
 		Click("OPEN");
 		Assert.EndsWith("share?url=https%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dvn.com.tlmn", Lines()[^1]);
+		Player.Reset();
+		Assert.Equal("banner 320x50 Top destroyed", Lines()[^1]);
 	}
 
 	[Fact]
