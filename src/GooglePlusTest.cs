@@ -99,9 +99,7 @@ public class GooglePlusTest : MonoBehaviour {
 		text = GUILayout.TextField(text, GUILayout.MaxWidth(550));
 		GUILayout.EndHorizontal();
 
-		Rect rect;
-		
-		if (GUI.Button(rect = new Rect(w, h += step, width, height), "OPEN")) {
+		if (GUI.Button(new Rect(w, h += step, width, height), "OPEN")) {
 
 			GooglePlus2x.showGooglePlus("vn.com.tlmn");
 
@@ -109,7 +107,7 @@ public class GooglePlusTest : MonoBehaviour {
 
 		}
 
-		if (GUI.Button(rect = new Rect(w, h += step, width, height), "show InterAds")) {
+		if (GUI.Button(new Rect(w, h += step, width, height), "show InterAds")) {
 			// Show is only called once the interstitial reports loaded; otherwise a message is
 			// logged.
 			if(interstitial.IsLoaded()){
@@ -119,15 +117,15 @@ public class GooglePlusTest : MonoBehaviour {
 				print("interstitial not loaded");
 			}
 		}
-		if (GUI.Button(rect = new Rect(w, h += step, width, height), "show banner")) {
+		if (GUI.Button(new Rect(w, h += step, width, height), "show banner")) {
 			
 			bannerView.Show();
 		}
-		if (GUI.Button(rect = new Rect(w, h += step, width, height), "hide banner")) {
+		if (GUI.Button(new Rect(w, h += step, width, height), "hide banner")) {
 			
 			bannerView.Hide();
 		}
-		if (GUI.Button(rect = new Rect(w, h += step, width, height), "Quit")) {
+		if (GUI.Button(new Rect(w, h += step, width, height), "Quit")) {
 			Application.Quit(); 
 
 		}
