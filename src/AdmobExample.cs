@@ -14,7 +14,7 @@ public class AdmobExample : MonoBehaviour
         int i = 1;
         float multiplier = 0.09f;
 
-		Rect textFieldPos = new Rect(
+		Rect bannerPos = new Rect(
 			0.1f * Screen.width,
 			i++ * multiplier * Screen.height,
 			0.8f * Screen.width,
@@ -22,51 +22,51 @@ public class AdmobExample : MonoBehaviour
 
 		// GUI.Button returns true only in the event pass where the click lands, so each request
 		// fires once per click.
-		if (GUI.Button(textFieldPos,"Request Banner"))
+		if (GUI.Button(bannerPos,"Request Banner"))
 		{
 			AdMobManager.Instance.RequestBanner(AdPosition.Bottom, AdSize.Banner, false);
 		}
 
-		Rect buttonPos = new Rect(
+		Rect showBannerPos = new Rect(
 			0.1f * Screen.width,
 			i++ * multiplier * Screen.height,
 			0.8f * Screen.width,
 			0.1f * Screen.height);
 
-		if (GUI.Button(buttonPos,"Show Banner"))
+		if (GUI.Button(showBannerPos,"Show Banner"))
 		{
 			AdMobManager.Instance.ShowBanner();
 		}
 
-		Rect skinPos = new Rect(
+		Rect hideBannerPos = new Rect(
 			0.1f * Screen.width,
 			i++ * multiplier * Screen.height,
 			0.8f * Screen.width,
 			0.1f * Screen.height);
 
-		if (GUI.Button(skinPos,"Hide Banner"))
+		if (GUI.Button(hideBannerPos,"Hide Banner"))
 		{
 			AdMobManager.Instance.HideBanner();
 		}
 
-		Rect imagePos = new Rect(
+		Rect interstitialPos = new Rect(
 			0.1f * Screen.width,
 			i++ * multiplier * Screen.height,
 			0.8f * Screen.width,
 			0.1f * Screen.height);
 
-		if (GUI.Button(imagePos,"Request Interstitial"))
+		if (GUI.Button(interstitialPos,"Request Interstitial"))
 		{
 			AdMobManager.Instance.RequestInterstitial();
 		}
 
-		Rect imagePos2 = new Rect(
+		Rect showInterstitialPos = new Rect(
 			0.1f * Screen.width,
 			i++ * multiplier * Screen.height,
 			0.8f * Screen.width,
 			0.1f * Screen.height);
 		
-		if (GUI.Button(imagePos2, "Show Interstitial"))
+		if (GUI.Button(showInterstitialPos, "Show Interstitial"))
 		{
 			AdMobManager.Instance.ShowInterstitial();
 		}
