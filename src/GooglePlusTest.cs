@@ -32,17 +32,17 @@ public class GooglePlusTest : MonoBehaviour {
 		this.bannerView.LoadAd(request);
 		// Handlers are attached after LoadAd is called, so a load event raised before this line
 		// would not reach them.
-		bannerView.AdLoaded += HandleInterAdLoaded;
-		bannerView.AdFailedToLoad += HandleInterAdFailLoaded;
+		bannerView.AdLoaded += HandleBannerAdLoaded;
+		bannerView.AdFailedToLoad += HandleBannerAdFailLoaded;
 
 		this.interstitial = new InterstitialAd("ca-app-pub-3940256099942544/1033173712");
 		// Load an interstitial ad
 		interstitial.LoadAd(request);
 		// The banner and interstitial use separate handler sets, so the log shows which ad raised
 		// the event.
-		interstitial.AdLoaded += HandleInterAdLoaded2;
-		interstitial.AdFailedToLoad += HandleInterAdFailLoaded2;
-		interstitial.AdOpened += HandleInterAdAdOpened2;
+		interstitial.AdLoaded += HandleInterAdLoaded;
+		interstitial.AdFailedToLoad += HandleInterAdFailLoaded;
+		interstitial.AdOpened += HandleInterAdOpened;
 		print ("----------end Start-----.");
 	}
 
@@ -52,31 +52,31 @@ public class GooglePlusTest : MonoBehaviour {
 	}
 	
 	
-	public static void HandleInterAdLoaded(object sender, System.EventArgs args)
+	public static void HandleBannerAdLoaded(object sender, System.EventArgs args)
 	{
 		print ("----------HandleInterAdLoaded event loaded------.");
 	}
 
 
-	public static void HandleInterAdFailLoaded(object sender, System.EventArgs args)
+	public static void HandleBannerAdFailLoaded(object sender, System.EventArgs args)
 	{
 		print ("----------HandleInterAdFailLoaded event failll------.");
 	}
 
 
-	public static void HandleInterAdLoaded2(object sender, System.EventArgs args)
+	public static void HandleInterAdLoaded(object sender, System.EventArgs args)
 	{
 		print ("----------HandleInterAdLoaded 2 event loaded------.");
 	}
 	
 	
-	public static void HandleInterAdFailLoaded2(object sender, System.EventArgs args)
+	public static void HandleInterAdFailLoaded(object sender, System.EventArgs args)
 	{
 		print ("----------HandleInterAdFailLoaded 2 event failll------.");
 	}
 
 
-	public static void HandleInterAdAdOpened2(object sender, System.EventArgs args)
+	public static void HandleInterAdOpened(object sender, System.EventArgs args)
 	{
 		print ("----------HandleInterAdAdOpened 2 event failll------.");
 	}
