@@ -82,14 +82,14 @@ public class GooglePlusTest : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		float w = 5;
-		float h = 5;
+		float x = 5;
+		float y = 5;
 		
 		// Size doubles on larger screens: 320x80 when either side is at least 800 pixels,
 		// otherwise 160x40.
 		float width = (Screen.width >= 800 || Screen.height >= 800) ? 320 : 160;
 		float height = (Screen.width >= 800 || Screen.height >= 800) ? 80 : 40;
-		// Each button sits 10 pixels below the previous one; h grows by step before each Rect, so
+		// Each button sits 10 pixels below the previous one; y grows by step before each Rect, so
 		// the first button starts at y = 5 + step.
 		float step = height + 10;
 		
@@ -99,7 +99,7 @@ public class GooglePlusTest : MonoBehaviour {
 		text = GUILayout.TextField(text, GUILayout.MaxWidth(550));
 		GUILayout.EndHorizontal();
 
-		if (GUI.Button(new Rect(w, h += step, width, height), "OPEN")) {
+		if (GUI.Button(new Rect(x, y += step, width, height), "OPEN")) {
 
 			GooglePlus2x.showGooglePlus("vn.com.tlmn");
 
@@ -107,7 +107,7 @@ public class GooglePlusTest : MonoBehaviour {
 
 		}
 
-		if (GUI.Button(new Rect(w, h += step, width, height), "show InterAds")) {
+		if (GUI.Button(new Rect(x, y += step, width, height), "show InterAds")) {
 			// Show is only called once the interstitial reports loaded; otherwise a message is
 			// logged.
 			if(interstitial.IsLoaded()){
@@ -117,15 +117,15 @@ public class GooglePlusTest : MonoBehaviour {
 				print("interstitial not loaded");
 			}
 		}
-		if (GUI.Button(new Rect(w, h += step, width, height), "show banner")) {
+		if (GUI.Button(new Rect(x, y += step, width, height), "show banner")) {
 			
 			bannerView.Show();
 		}
-		if (GUI.Button(new Rect(w, h += step, width, height), "hide banner")) {
+		if (GUI.Button(new Rect(x, y += step, width, height), "hide banner")) {
 			
 			bannerView.Hide();
 		}
-		if (GUI.Button(new Rect(w, h += step, width, height), "Quit")) {
+		if (GUI.Button(new Rect(x, y += step, width, height), "Quit")) {
 			Application.Quit(); 
 
 		}
